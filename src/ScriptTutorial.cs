@@ -7,6 +7,10 @@ using System.Collections.Generic;
 
 public partial class ScriptTutorial : Script
 {
+    private int max_garages;
+    private List<Entity> object_list;
+    private List<Entity> objectlights_list;
+
     public ScriptTutorial()
     {
         //Check for up to 1 garage.
