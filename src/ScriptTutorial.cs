@@ -92,8 +92,8 @@ public partial class ScriptTutorial : Script
     {
         switch (e.KeyCode)
         {
-            //delete the garage and its lights when pressing Y
-            case Keys.Y:
+            //delete the garage and its lights when pressing Y, and place no new one
+            case Keys.Y when object_list.Count > 0:
                 object_list[0].Delete();
                 object_list.RemoveAt(0);
 
@@ -114,6 +114,7 @@ public partial class ScriptTutorial : Script
 
                 objectlights_list[0].Delete();
                 objectlights_list.RemoveAt(0);
+                max_garages--;
                 UI.ShowSubtitle("Garage is removed");
                 break;
         }

@@ -41,14 +41,16 @@ public class ScriptTutorialTests
     }
 
     [Fact]
-    public void OnlyYRemovesGarageAndLights()
+    public void OnlyYRemovesGarageAndLightsForGood()
     {
         script.DoTick();
         script.PressKey(Keys.X);
         Assert.Equal(7, World.Props.Count);
 
         script.PressKey(Keys.Y);
+        script.DoTick();
         Assert.Empty(World.Props);
         Assert.Contains("Subtitle: Garage is removed", output.ToString());
+        script.PressKey(Keys.Y);
     }
 }
